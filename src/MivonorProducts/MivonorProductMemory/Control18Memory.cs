@@ -1,0 +1,17 @@
+using PrisaTia.MivonorProducts.MivonorProductIdentity;
+
+namespace PrisaTia.MivonorProducts.MivonorProductMemory
+{
+    /// <summary>
+    /// Memory layout: 128 in allmemory and a slot size of 101.
+    /// </summary>
+    class Control18Memory : BaseProgMemory
+    {
+        public Control18Memory(ProductIdentity identity)
+            : base(identity)
+        {
+            this.locations.allmemory = 128;
+            this.sizes.location = 101;
+        }
+    }
+}

@@ -1,0 +1,1509 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using PrisaTia.MivonorProducts.MivonorProductMemory.MivonorProductMemoryLocations.MivonorProductMemoryLocation;
+
+namespace PrisaTia.MivonorProducts.MivonorProductVisual
+{
+    /// <summary>
+    /// Form that draws a Control18 remote as a keypad of buttons with a lamp on each key and five
+    /// level lamps. Every handler changes the product's level or key first and then redraws, so the
+    /// lamps and the name label always follow the product's state.
+    /// </summary>
+    class Control18Visual : ProductVisual
+    {
+        /// <summary>
+        /// Holds the selected level, the selected key and the memory location for that pair. The
+        /// form reads it on every redraw and never caches the level, key or name itself.
+        /// </summary>
+        private Control18Product product;
+
+        public Control18Visual(Control18Product product)
+        {
+            InitializeComponent();
+            this.product = product;
+            // Blinking is switched on once here for the five level lamps, before showLevel sets a
+            // colour on any of them. The key lamps are never set to blink.
+            level1_led.EnableBlink(500);
+            level2_led.EnableBlink(500);
+            level3_led.EnableBlink(500);
+            level4_led.EnableBlink(500);
+            level5_led.EnableBlink(500);
+            // Draws the starting level and key so the lamps and the label match the product before
+            // the form is shown.
+            showLevel();
+        }
+
+        private void key_level_bn_Click(object sender, EventArgs e)
+        {
+            product.NextLevel();
+            showLevel();
+        }
+
+        /// <summary>
+        /// Fifteen levels share five lamps. The lamp is ((Level - 1) % 5) + 1, and the colour shows
+        /// which group of five the level is in: red for 1-5, green for 6-10, orange for 11-15. For
+        /// example, level 12 lights lamp 2 orange. Any other Level value leaves all five lamps off.
+        /// </summary>
+        private void showLevel()
+        {
+            // All five lamps are cleared first, so the lamp of the previous level goes dark and at
+            // most one lamp stays lit.
+            level1_led.SetColor(LedVisual.LED_COLOR.NONE);
+            level2_led.SetColor(LedVisual.LED_COLOR.NONE);
+            level3_led.SetColor(LedVisual.LED_COLOR.NONE);
+            level4_led.SetColor(LedVisual.LED_COLOR.NONE);
+            level5_led.SetColor(LedVisual.LED_COLOR.NONE);
+            switch (product.Level)
+            {
+                case 1:
+                    level1_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case 6:
+                    level1_led.SetColor(LedVisual.LED_COLOR.GREEN);
+                    break;
+                case 11:
+                    level1_led.SetColor(LedVisual.LED_COLOR.ORANGE);
+                    break;
+                case 2:
+                    level2_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case 7:
+                    level2_led.SetColor(LedVisual.LED_COLOR.GREEN);
+                    break;
+                case 12:
+                    level2_led.SetColor(LedVisual.LED_COLOR.ORANGE);
+                    break;
+                case 3:
+                    level3_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case 8:
+                    level3_led.SetColor(LedVisual.LED_COLOR.GREEN);
+                    break;
+                case 13:
+                    level3_led.SetColor(LedVisual.LED_COLOR.ORANGE);
+                    break;
+                case 4:
+                    level4_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case 9:
+                    level4_led.SetColor(LedVisual.LED_COLOR.GREEN);
+                    break;
+                case 14:
+                    level4_led.SetColor(LedVisual.LED_COLOR.ORANGE);
+                    break;
+                case 5:
+                    level5_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case 10:
+                    level5_led.SetColor(LedVisual.LED_COLOR.GREEN);
+                    break;
+                case 15:
+                    level5_led.SetColor(LedVisual.LED_COLOR.ORANGE);
+                    break;
+            }
+
+            // The stored name depends on both the level and the key, so changing the level must
+            // also redraw the key lamp and the label.
+            showKey();
+        }
+
+        /// <summary>
+        /// Lights only the lamp of the selected key in red and shows the name of the memory
+        /// location for the current level and key. All lamps are cleared first so that only one is
+        /// lit. key_level_led is cleared but has no case below, so it is never lit.
+        /// </summary>
+        private void showKey()
+        {
+            key1_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key2_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key3_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key4_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key5_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key6_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key7_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key8_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key9_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key0_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key_square_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key_star_led.SetColor(LedVisual.LED_COLOR.NONE);
+            keyex_led.SetColor(LedVisual.LED_COLOR.NONE);
+            keya_led.SetColor(LedVisual.LED_COLOR.NONE);
+            keyb_led.SetColor(LedVisual.LED_COLOR.NONE);
+            keyc_led.SetColor(LedVisual.LED_COLOR.NONE);
+            keyd_led.SetColor(LedVisual.LED_COLOR.NONE);
+            key_level_led.SetColor(LedVisual.LED_COLOR.NONE);
+            switch (product.Key)
+            {
+                case Control18Product.KEY.KEY0:
+                    key0_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY1:
+                    key1_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY2:
+                    key2_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY3:
+                    key3_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY4:
+                    key4_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY5:
+                    key5_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY6:
+                    key6_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY7:
+                    key7_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY8:
+                    key8_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY9:
+                    key9_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY_STAR:
+                    key_star_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY_SQUARE:
+                    key_square_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEY_EX:
+                    keyex_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEYA:
+                    keya_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEYB:
+                    keyb_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEYC:
+                    keyc_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+                case Control18Product.KEY.KEYD:
+                    keyd_led.SetColor(LedVisual.LED_COLOR.RED);
+                    break;
+            }
+
+            // The label shows the name of the location that copy, paste and rename act on.
+            data_level.Text = product.CurrentMemoryLocation.Name;
+        }
+
+        private void addkeyboardsimulationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CreateKeySimulation createKeySimulation1 = new CreateKeySimulation();
+            // A null result means no operation was chosen. In that case the current location is
+            // kept and nothing is redrawn.
+            ProductMemoryLocation operationPreformed = createKeySimulation1.ShowDialog();
+            if (operationPreformed != null)
+            {
+                // This replaces the whole location object for the current level and key, not just
+                // its fields.
+                product.CurrentMemoryLocation = operationPreformed;
+                showKey();
+            }
+        }
+
+        private void key_cms_Opening(object sender, CancelEventArgs e)
+        {
+            // Copy is enabled only when the current location reports IsOk. Paste is enabled only
+            // when the product clipboard reports that it holds a memory location. This is checked
+            // each time the menu opens, so it reflects the clipboard at that moment.
+            copyToolStripMenuItem.Enabled = product.CurrentMemoryLocation.IsOk;
+            pasteToolStripMenuItem.Enabled = MivonorProducts.MivonorProductClipBoard.ProductClipboard.ContainsMemoryLocation();
+        }
+
+        private void key_1_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY1;
+            showKey();
+        }
+
+        private void key_cms_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void key2_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY2;
+            showKey();
+        }
+
+        private void key3_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY3;
+            showKey();
+        }
+
+        private void key4_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY4;
+            showKey();
+        }
+
+        private void key5_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY5;
+            showKey();
+        }
+
+        private void key6_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY6;
+            showKey();
+        }
+
+        private void key7_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY7;
+            showKey();
+        }
+
+        private void key8_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY8;
+            showKey();
+        }
+
+        private void key9_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY9;
+            showKey();
+        }
+
+        private void keystar_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY_STAR;
+            showKey();
+        }
+
+        private void keysquare_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY_SQUARE;
+            showKey();
+        }
+
+        private void keya_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEYA;
+            showKey();
+        }
+
+        private void keyex_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY_EX;
+            showKey();
+        }
+
+        private void keyb_b_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEYB;
+            showKey();
+        }
+
+        private void keyc_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEYC;
+            showKey();
+        }
+
+        private void keylevel_bn_Click(object sender, EventArgs e)
+        {
+            product.NextLevel();
+            showLevel();
+        }
+
+        private void keyd_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEYD;
+            showKey();
+        }
+
+        /// <summary>
+        /// The MouseDown handlers select the key as well as Click. A right-click raises MouseDown
+        /// but not Click, so this selects the key before its context menu opens. The menu then
+        /// copies, pastes or renames that key's function, not the one selected before.
+        /// </summary>
+        private void key1_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY1;
+            showKey();
+        }
+
+        private void key2_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY2;
+            showKey();
+        }
+
+        private void key3_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY3;
+            showKey();
+        }
+
+        private void key4_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY4;
+            showKey();
+        }
+
+        private void key5_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY5;
+            showKey();
+        }
+
+        private void key6_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY6;
+            showKey();
+        }
+
+        private void key7_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY7;
+            showKey();
+        }
+
+        private void key8_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY8;
+            showKey();
+        }
+
+        private void key9_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY9;
+            showKey();
+        }
+
+        private void keystar_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY_STAR;
+            showKey();
+        }
+
+        /// <summary>
+        /// key0_bn is wired only to this MouseDown handler. Because of that, a left press on it
+        /// selects the key once, and the redraw for the press happens here.
+        /// </summary>
+        private void key0_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY0;
+            showKey();
+        }
+
+        private void keysquare_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY_SQUARE;
+            showKey();
+        }
+
+        private void keya_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEYA;
+            showKey();
+        }
+
+        private void keyex_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEY_EX;
+            showKey();
+        }
+
+        private void keyb_b_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEYB;
+            showKey();
+        }
+
+        private void keyc_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEYC;
+            showKey();
+        }
+
+        /// <summary>
+        /// Left empty so that one press on the level key advances the level only once, through
+        /// Click. keylevel_bn also has no context menu.
+        /// </summary>
+        private void keylevel_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void keyd_bn_MouseDown(object sender, MouseEventArgs e)
+        {
+            product.Key = Control18Product.KEY.KEYD;
+            showKey();
+        }
+
+        /// <summary>
+        /// Writes one element, MemoryLocation, whose Name and Data attributes hold the current
+        /// location. The paste handler reads back exactly these names, so both sides must change
+        /// together.
+        /// </summary>
+        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            
+            // If an ArgumentNullException is thrown, nothing is written to the clipboard and no
+            // message is shown.
+            try
+            {
+                System.Xml.XmlDocument document1 = new System.Xml.XmlDocument();
+                System.Xml.XmlElement memoryLocationNode =
+                    document1.CreateElement("MemoryLocation");
+                System.Xml.XmlAttribute nameAttribute1 =
+                    document1.CreateAttribute("Name");
+                nameAttribute1.Value = product.CurrentMemoryLocation.Name;
+                memoryLocationNode.Attributes.Append(nameAttribute1);
+                System.Xml.XmlAttribute dataAttribute1 =
+                    document1.CreateAttribute("Data");
+                dataAttribute1.Value = product.CurrentMemoryLocation.Data;
+                memoryLocationNode.Attributes.Append(dataAttribute1);
+                document1.AppendChild(memoryLocationNode);
+                Clipboard.SetText(document1.InnerXml);
+            }
+            catch (ArgumentNullException)
+            { 
+                //data är tom
+            }
+            
+
+        }
+
+        /// <summary>
+        /// Expects text in the format written by the copy handler: a root MemoryLocation element
+        /// with Data and Name attributes. The values are written into the current location in
+        /// place, Data before Name, and then the label is redrawn.
+        /// </summary>
+        private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            System.Xml.XmlDocument document1 = new System.Xml.XmlDocument();
+            // With no resolver, the parser does not fetch any external DTD or entity that the
+            // clipboard text refers to.
+            document1.XmlResolver = null;
+            document1.InnerXml = Clipboard.GetText();
+            System.Xml.XmlNode memoryLocationNode = document1.SelectSingleNode("MemoryLocation");
+            product.CurrentMemoryLocation.Data =
+                memoryLocationNode.Attributes.GetNamedItem("Data").Value;
+            product.CurrentMemoryLocation.Name =
+                memoryLocationNode.Attributes.GetNamedItem("Name").Value;
+            showKey();
+        }
+
+        /// <summary>
+        /// QueryName starts with the current name. A null result means the dialog was cancelled,
+        /// and the name is left as it was. The label is redrawn in both cases.
+        /// </summary>
+        private void renameToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            QueryName queryName1 = new QueryName(product.CurrentMemoryLocation.Name);
+            String operationPreformed = queryName1.ShowDialog();
+            if (operationPreformed != null)
+            {
+                product.CurrentMemoryLocation.Name=operationPreformed;
+            }
+            showKey();
+        }
+
+        /// <summary>
+        /// Uses the same enable rules as the key context menu, so the Edit menu and the right-click
+        /// menu always agree.
+        /// </summary>
+        private void editToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
+        {
+            copyToolStripMenuItem1.Enabled = product.CurrentMemoryLocation.IsOk;
+            pasteToolStripMenuItem1.Enabled = MivonorProducts.MivonorProductClipBoard.ProductClipboard.ContainsMemoryLocation();
+        }
+
+        /// <summary>
+        /// Does the same as the context-menu rename, for the Edit menu.
+        /// </summary>
+        private void renameToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            QueryName nyttNamn = new QueryName(product.CurrentMemoryLocation.Name);
+            String operationPreformed = nyttNamn.ShowDialog();
+            if (operationPreformed != null)
+            {
+                product.CurrentMemoryLocation.Name = operationPreformed;
+            }
+            showKey();
+        }
+
+        private void openBackupFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenBackupFileVisual();
+        }
+
+        /// <summary>
+        /// Sets DialogResult to OK before closing, so a caller that opened this form with
+        /// ShowDialog sees OK when the form is closed from the menu.
+        /// </summary>
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>
+        /// The backup entry is enabled only while BackupProductVisible is true. This is checked
+        /// each time the File menu opens.
+        /// </summary>
+        private void fileToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
+        {
+            openBackupFileToolStripMenuItem.Enabled = BackupProductVisible;
+        }
+
+        #region Windows Form Designer generated code
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            // Only managed components are released, and only when disposing is true. The base
+            // class always gets its call.
+            if (disposing)
+                if (components != null)
+                    components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Control18Visual));
+            this.key1_bn = new System.Windows.Forms.Button();
+            this.key_cms = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pasteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.renameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.key2_bn = new System.Windows.Forms.Button();
+            this.key3_bn = new System.Windows.Forms.Button();
+            this.key4_bn = new System.Windows.Forms.Button();
+            this.key5_bn = new System.Windows.Forms.Button();
+            this.key6_bn = new System.Windows.Forms.Button();
+            this.key7_bn = new System.Windows.Forms.Button();
+            this.key8_bn = new System.Windows.Forms.Button();
+            this.key9_bn = new System.Windows.Forms.Button();
+            this.keystar_bn = new System.Windows.Forms.Button();
+            this.key0_bn = new System.Windows.Forms.Button();
+            this.keysquare_bn = new System.Windows.Forms.Button();
+            this.keya_bn = new System.Windows.Forms.Button();
+            this.keyex_bn = new System.Windows.Forms.Button();
+            this.keyb_bn = new System.Windows.Forms.Button();
+            this.keyc_bn = new System.Windows.Forms.Button();
+            this.keylevel_bn = new System.Windows.Forms.Button();
+            this.keyd_bn = new System.Windows.Forms.Button();
+            this.data_gb = new System.Windows.Forms.GroupBox();
+            this.data_level = new System.Windows.Forms.Label();
+            this.keyd_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key_level_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.keyc_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.keyb_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.keyex_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.keya_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key_square_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key0_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key_star_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key9_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key8_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key7_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key6_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key5_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key4_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key3_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key2_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.key1_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.level5_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.level4_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.level3_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.level2_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.level1_led = new PrisaTia.MivonorProducts.MivonorProductVisual.LedVisual();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openBackupFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.pasteToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.renameToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.key_cms.SuspendLayout();
+            this.data_gb.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.keyd_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key_level_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keyc_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keyb_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keyex_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keya_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key_square_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key0_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key_star_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key9_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key8_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key7_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key6_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key5_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key4_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key3_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key2_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key1_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level5_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level4_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level3_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level2_led)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level1_led)).BeginInit();
+            this.menuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // key1_bn
+            // 
+            this.key1_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key1_bn.ContextMenuStrip = this.key_cms;
+            this.key1_bn.FlatAppearance.BorderSize = 0;
+            this.key1_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key1_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key1_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key1_bn.ForeColor = System.Drawing.Color.Transparent;
+            this.key1_bn.Location = new System.Drawing.Point(40, 113);
+            this.key1_bn.Name = "key1_bn";
+            this.key1_bn.Size = new System.Drawing.Size(43, 43);
+            this.key1_bn.TabIndex = 0;
+            this.key1_bn.UseVisualStyleBackColor = false;
+            this.key1_bn.Click += new System.EventHandler(this.key_1_bn_Click);
+            this.key1_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key1_bn_MouseDown);
+            // 
+            // key_cms
+            // 
+            this.key_cms.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.copyToolStripMenuItem,
+            this.pasteToolStripMenuItem,
+            this.renameToolStripMenuItem});
+            this.key_cms.Name = "key_cms";
+            this.key_cms.Size = new System.Drawing.Size(118, 70);
+            this.key_cms.Opening += new System.ComponentModel.CancelEventHandler(this.key_cms_Opening);
+            this.key_cms.Click += new System.EventHandler(this.key_cms_Click);
+            // 
+            // copyToolStripMenuItem
+            // 
+            this.copyToolStripMenuItem.Name = "copyToolStripMenuItem";
+            this.copyToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
+            this.copyToolStripMenuItem.Text = "Copy";
+            this.copyToolStripMenuItem.Click += new System.EventHandler(this.copyToolStripMenuItem_Click);
+            // 
+            // pasteToolStripMenuItem
+            // 
+            this.pasteToolStripMenuItem.Name = "pasteToolStripMenuItem";
+            this.pasteToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
+            this.pasteToolStripMenuItem.Text = "Paste";
+            this.pasteToolStripMenuItem.Click += new System.EventHandler(this.pasteToolStripMenuItem_Click);
+            // 
+            // renameToolStripMenuItem
+            // 
+            this.renameToolStripMenuItem.Name = "renameToolStripMenuItem";
+            this.renameToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
+            this.renameToolStripMenuItem.Text = "Rename";
+            this.renameToolStripMenuItem.Click += new System.EventHandler(this.renameToolStripMenuItem_Click);
+            // 
+            // key2_bn
+            // 
+            this.key2_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key2_bn.ContextMenuStrip = this.key_cms;
+            this.key2_bn.FlatAppearance.BorderSize = 0;
+            this.key2_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key2_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key2_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key2_bn.Location = new System.Drawing.Point(93, 112);
+            this.key2_bn.Name = "key2_bn";
+            this.key2_bn.Size = new System.Drawing.Size(43, 43);
+            this.key2_bn.TabIndex = 4;
+            this.key2_bn.UseVisualStyleBackColor = false;
+            this.key2_bn.Click += new System.EventHandler(this.key2_bn_Click);
+            this.key2_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key2_bn_MouseDown);
+            // 
+            // key3_bn
+            // 
+            this.key3_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key3_bn.ContextMenuStrip = this.key_cms;
+            this.key3_bn.FlatAppearance.BorderSize = 0;
+            this.key3_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key3_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key3_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key3_bn.Location = new System.Drawing.Point(145, 112);
+            this.key3_bn.Name = "key3_bn";
+            this.key3_bn.Size = new System.Drawing.Size(43, 43);
+            this.key3_bn.TabIndex = 5;
+            this.key3_bn.UseVisualStyleBackColor = false;
+            this.key3_bn.Click += new System.EventHandler(this.key3_bn_Click);
+            this.key3_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key3_bn_MouseDown);
+            // 
+            // key4_bn
+            // 
+            this.key4_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key4_bn.ContextMenuStrip = this.key_cms;
+            this.key4_bn.FlatAppearance.BorderSize = 0;
+            this.key4_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key4_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key4_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key4_bn.Location = new System.Drawing.Point(39, 162);
+            this.key4_bn.Name = "key4_bn";
+            this.key4_bn.Size = new System.Drawing.Size(43, 43);
+            this.key4_bn.TabIndex = 6;
+            this.key4_bn.UseVisualStyleBackColor = false;
+            this.key4_bn.Click += new System.EventHandler(this.key4_bn_Click);
+            this.key4_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key4_bn_MouseDown);
+            // 
+            // key5_bn
+            // 
+            this.key5_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key5_bn.ContextMenuStrip = this.key_cms;
+            this.key5_bn.FlatAppearance.BorderSize = 0;
+            this.key5_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key5_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key5_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key5_bn.Location = new System.Drawing.Point(93, 161);
+            this.key5_bn.Name = "key5_bn";
+            this.key5_bn.Size = new System.Drawing.Size(43, 43);
+            this.key5_bn.TabIndex = 7;
+            this.key5_bn.UseVisualStyleBackColor = false;
+            this.key5_bn.Click += new System.EventHandler(this.key5_bn_Click);
+            this.key5_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key5_bn_MouseDown);
+            // 
+            // key6_bn
+            // 
+            this.key6_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key6_bn.ContextMenuStrip = this.key_cms;
+            this.key6_bn.FlatAppearance.BorderSize = 0;
+            this.key6_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key6_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key6_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key6_bn.Location = new System.Drawing.Point(145, 160);
+            this.key6_bn.Name = "key6_bn";
+            this.key6_bn.Size = new System.Drawing.Size(43, 43);
+            this.key6_bn.TabIndex = 8;
+            this.key6_bn.UseVisualStyleBackColor = false;
+            this.key6_bn.Click += new System.EventHandler(this.key6_bn_Click);
+            this.key6_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key6_bn_MouseDown);
+            // 
+            // key7_bn
+            // 
+            this.key7_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key7_bn.ContextMenuStrip = this.key_cms;
+            this.key7_bn.FlatAppearance.BorderSize = 0;
+            this.key7_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key7_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key7_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key7_bn.Location = new System.Drawing.Point(40, 210);
+            this.key7_bn.Name = "key7_bn";
+            this.key7_bn.Size = new System.Drawing.Size(43, 43);
+            this.key7_bn.TabIndex = 9;
+            this.key7_bn.UseVisualStyleBackColor = false;
+            this.key7_bn.Click += new System.EventHandler(this.key7_bn_Click);
+            this.key7_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key7_bn_MouseDown);
+            // 
+            // key8_bn
+            // 
+            this.key8_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key8_bn.ContextMenuStrip = this.key_cms;
+            this.key8_bn.FlatAppearance.BorderSize = 0;
+            this.key8_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key8_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key8_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key8_bn.Location = new System.Drawing.Point(92, 210);
+            this.key8_bn.Name = "key8_bn";
+            this.key8_bn.Size = new System.Drawing.Size(43, 43);
+            this.key8_bn.TabIndex = 10;
+            this.key8_bn.UseVisualStyleBackColor = false;
+            this.key8_bn.Click += new System.EventHandler(this.key8_bn_Click);
+            this.key8_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key8_bn_MouseDown);
+            // 
+            // key9_bn
+            // 
+            this.key9_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key9_bn.ContextMenuStrip = this.key_cms;
+            this.key9_bn.FlatAppearance.BorderSize = 0;
+            this.key9_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key9_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key9_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key9_bn.Location = new System.Drawing.Point(146, 209);
+            this.key9_bn.Name = "key9_bn";
+            this.key9_bn.Size = new System.Drawing.Size(43, 43);
+            this.key9_bn.TabIndex = 11;
+            this.key9_bn.UseVisualStyleBackColor = false;
+            this.key9_bn.Click += new System.EventHandler(this.key9_bn_Click);
+            this.key9_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key9_bn_MouseDown);
+            // 
+            // keystar_bn
+            // 
+            this.keystar_bn.BackColor = System.Drawing.Color.Transparent;
+            this.keystar_bn.ContextMenuStrip = this.key_cms;
+            this.keystar_bn.FlatAppearance.BorderSize = 0;
+            this.keystar_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.keystar_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.keystar_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.keystar_bn.Location = new System.Drawing.Point(40, 259);
+            this.keystar_bn.Name = "keystar_bn";
+            this.keystar_bn.Size = new System.Drawing.Size(43, 43);
+            this.keystar_bn.TabIndex = 12;
+            this.keystar_bn.UseVisualStyleBackColor = false;
+            this.keystar_bn.Click += new System.EventHandler(this.keystar_bn_Click);
+            this.keystar_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keystar_bn_MouseDown);
+            // 
+            // key0_bn
+            // 
+            this.key0_bn.BackColor = System.Drawing.Color.Transparent;
+            this.key0_bn.ContextMenuStrip = this.key_cms;
+            this.key0_bn.FlatAppearance.BorderSize = 0;
+            this.key0_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.key0_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.key0_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.key0_bn.Location = new System.Drawing.Point(93, 259);
+            this.key0_bn.Name = "key0_bn";
+            this.key0_bn.Size = new System.Drawing.Size(43, 43);
+            this.key0_bn.TabIndex = 13;
+            this.key0_bn.UseVisualStyleBackColor = false;
+            this.key0_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key0_bn_MouseDown);
+            // 
+            // keysquare_bn
+            // 
+            this.keysquare_bn.BackColor = System.Drawing.Color.Transparent;
+            this.keysquare_bn.ContextMenuStrip = this.key_cms;
+            this.keysquare_bn.FlatAppearance.BorderSize = 0;
+            this.keysquare_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.keysquare_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.keysquare_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.keysquare_bn.Location = new System.Drawing.Point(146, 258);
+            this.keysquare_bn.Name = "keysquare_bn";
+            this.keysquare_bn.Size = new System.Drawing.Size(43, 43);
+            this.keysquare_bn.TabIndex = 14;
+            this.keysquare_bn.UseVisualStyleBackColor = false;
+            this.keysquare_bn.Click += new System.EventHandler(this.keysquare_bn_Click);
+            this.keysquare_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keysquare_bn_MouseDown);
+            // 
+            // keya_bn
+            // 
+            this.keya_bn.BackColor = System.Drawing.Color.Transparent;
+            this.keya_bn.ContextMenuStrip = this.key_cms;
+            this.keya_bn.FlatAppearance.BorderSize = 0;
+            this.keya_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.keya_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.keya_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.keya_bn.Location = new System.Drawing.Point(40, 309);
+            this.keya_bn.Name = "keya_bn";
+            this.keya_bn.Size = new System.Drawing.Size(43, 43);
+            this.keya_bn.TabIndex = 15;
+            this.keya_bn.UseVisualStyleBackColor = false;
+            this.keya_bn.Click += new System.EventHandler(this.keya_bn_Click);
+            this.keya_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keya_bn_MouseDown);
+            // 
+            // keyex_bn
+            // 
+            this.keyex_bn.BackColor = System.Drawing.Color.Transparent;
+            this.keyex_bn.ContextMenuStrip = this.key_cms;
+            this.keyex_bn.FlatAppearance.BorderSize = 0;
+            this.keyex_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.keyex_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.keyex_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.keyex_bn.Location = new System.Drawing.Point(94, 308);
+            this.keyex_bn.Name = "keyex_bn";
+            this.keyex_bn.Size = new System.Drawing.Size(43, 43);
+            this.keyex_bn.TabIndex = 16;
+            this.keyex_bn.UseVisualStyleBackColor = false;
+            this.keyex_bn.Click += new System.EventHandler(this.keyex_bn_Click);
+            this.keyex_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyex_bn_MouseDown);
+            // 
+            // keyb_bn
+            // 
+            this.keyb_bn.BackColor = System.Drawing.Color.Transparent;
+            this.keyb_bn.ContextMenuStrip = this.key_cms;
+            this.keyb_bn.FlatAppearance.BorderSize = 0;
+            this.keyb_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.keyb_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.keyb_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.keyb_bn.Location = new System.Drawing.Point(146, 308);
+            this.keyb_bn.Name = "keyb_bn";
+            this.keyb_bn.Size = new System.Drawing.Size(43, 43);
+            this.keyb_bn.TabIndex = 17;
+            this.keyb_bn.UseVisualStyleBackColor = false;
+            this.keyb_bn.Click += new System.EventHandler(this.keyb_b_Click);
+            this.keyb_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyb_b_MouseDown);
+            // 
+            // keyc_bn
+            // 
+            this.keyc_bn.BackColor = System.Drawing.Color.Transparent;
+            this.keyc_bn.ContextMenuStrip = this.key_cms;
+            this.keyc_bn.FlatAppearance.BorderSize = 0;
+            this.keyc_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.keyc_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.keyc_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.keyc_bn.Location = new System.Drawing.Point(40, 358);
+            this.keyc_bn.Name = "keyc_bn";
+            this.keyc_bn.Size = new System.Drawing.Size(43, 43);
+            this.keyc_bn.TabIndex = 18;
+            this.keyc_bn.UseVisualStyleBackColor = false;
+            this.keyc_bn.Click += new System.EventHandler(this.keyc_bn_Click);
+            this.keyc_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyc_bn_MouseDown);
+            // 
+            // keylevel_bn
+            // 
+            this.keylevel_bn.BackColor = System.Drawing.Color.Transparent;
+            this.keylevel_bn.FlatAppearance.BorderSize = 0;
+            this.keylevel_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.keylevel_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.keylevel_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.keylevel_bn.Location = new System.Drawing.Point(92, 357);
+            this.keylevel_bn.Name = "keylevel_bn";
+            this.keylevel_bn.Size = new System.Drawing.Size(43, 43);
+            this.keylevel_bn.TabIndex = 19;
+            this.keylevel_bn.UseVisualStyleBackColor = false;
+            this.keylevel_bn.Click += new System.EventHandler(this.keylevel_bn_Click);
+            this.keylevel_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keylevel_bn_MouseDown);
+            // 
+            // keyd_bn
+            // 
+            this.keyd_bn.BackColor = System.Drawing.Color.Transparent;
+            this.keyd_bn.ContextMenuStrip = this.key_cms;
+            this.keyd_bn.FlatAppearance.BorderSize = 0;
+            this.keyd_bn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.keyd_bn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.keyd_bn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.keyd_bn.Location = new System.Drawing.Point(147, 357);
+            this.keyd_bn.Name = "keyd_bn";
+            this.keyd_bn.Size = new System.Drawing.Size(43, 43);
+            this.keyd_bn.TabIndex = 20;
+            this.keyd_bn.UseVisualStyleBackColor = false;
+            this.keyd_bn.Click += new System.EventHandler(this.keyd_bn_Click);
+            this.keyd_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyd_bn_MouseDown);
+            // 
+            // data_gb
+            // 
+            this.data_gb.BackColor = System.Drawing.Color.Transparent;
+            this.data_gb.Controls.Add(this.data_level);
+            this.data_gb.Location = new System.Drawing.Point(64, 61);
+            this.data_gb.Name = "data_gb";
+            this.data_gb.Size = new System.Drawing.Size(96, 36);
+            this.data_gb.TabIndex = 44;
+            this.data_gb.TabStop = false;
+            this.data_gb.Text = "Key info";
+            // 
+            // data_level
+            // 
+            this.data_level.AutoSize = true;
+            this.data_level.Location = new System.Drawing.Point(8, 16);
+            this.data_level.Name = "data_level";
+            this.data_level.Size = new System.Drawing.Size(0, 13);
+            this.data_level.TabIndex = 0;
+            // 
+            // keyd_led
+            // 
+            this.keyd_led.BackColor = System.Drawing.Color.Transparent;
+            this.keyd_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.keyd_led.Image = ((System.Drawing.Image)(resources.GetObject("keyd_led.Image")));
+            this.keyd_led.Location = new System.Drawing.Point(148, 359);
+            this.keyd_led.Name = "keyd_led";
+            this.keyd_led.Size = new System.Drawing.Size(10, 10);
+            this.keyd_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.keyd_led.TabIndex = 43;
+            this.keyd_led.TabStop = false;
+            // 
+            // key_level_led
+            // 
+            this.key_level_led.BackColor = System.Drawing.Color.Transparent;
+            this.key_level_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key_level_led.Image = ((System.Drawing.Image)(resources.GetObject("key_level_led.Image")));
+            this.key_level_led.Location = new System.Drawing.Point(94, 359);
+            this.key_level_led.Name = "key_level_led";
+            this.key_level_led.Size = new System.Drawing.Size(10, 10);
+            this.key_level_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key_level_led.TabIndex = 42;
+            this.key_level_led.TabStop = false;
+            // 
+            // keyc_led
+            // 
+            this.keyc_led.BackColor = System.Drawing.Color.Transparent;
+            this.keyc_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.keyc_led.Image = ((System.Drawing.Image)(resources.GetObject("keyc_led.Image")));
+            this.keyc_led.Location = new System.Drawing.Point(41, 359);
+            this.keyc_led.Name = "keyc_led";
+            this.keyc_led.Size = new System.Drawing.Size(10, 10);
+            this.keyc_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.keyc_led.TabIndex = 41;
+            this.keyc_led.TabStop = false;
+            // 
+            // keyb_led
+            // 
+            this.keyb_led.BackColor = System.Drawing.Color.Transparent;
+            this.keyb_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.keyb_led.Image = ((System.Drawing.Image)(resources.GetObject("keyb_led.Image")));
+            this.keyb_led.Location = new System.Drawing.Point(148, 310);
+            this.keyb_led.Name = "keyb_led";
+            this.keyb_led.Size = new System.Drawing.Size(10, 10);
+            this.keyb_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.keyb_led.TabIndex = 40;
+            this.keyb_led.TabStop = false;
+            // 
+            // keyex_led
+            // 
+            this.keyex_led.BackColor = System.Drawing.Color.Transparent;
+            this.keyex_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.keyex_led.Image = ((System.Drawing.Image)(resources.GetObject("keyex_led.Image")));
+            this.keyex_led.Location = new System.Drawing.Point(94, 310);
+            this.keyex_led.Name = "keyex_led";
+            this.keyex_led.Size = new System.Drawing.Size(10, 10);
+            this.keyex_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.keyex_led.TabIndex = 39;
+            this.keyex_led.TabStop = false;
+            // 
+            // keya_led
+            // 
+            this.keya_led.BackColor = System.Drawing.Color.Transparent;
+            this.keya_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.keya_led.Image = ((System.Drawing.Image)(resources.GetObject("keya_led.Image")));
+            this.keya_led.Location = new System.Drawing.Point(41, 310);
+            this.keya_led.Name = "keya_led";
+            this.keya_led.Size = new System.Drawing.Size(10, 10);
+            this.keya_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.keya_led.TabIndex = 38;
+            this.keya_led.TabStop = false;
+            // 
+            // key_square_led
+            // 
+            this.key_square_led.BackColor = System.Drawing.Color.Transparent;
+            this.key_square_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key_square_led.Image = ((System.Drawing.Image)(resources.GetObject("key_square_led.Image")));
+            this.key_square_led.Location = new System.Drawing.Point(147, 260);
+            this.key_square_led.Name = "key_square_led";
+            this.key_square_led.Size = new System.Drawing.Size(10, 10);
+            this.key_square_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key_square_led.TabIndex = 37;
+            this.key_square_led.TabStop = false;
+            // 
+            // key0_led
+            // 
+            this.key0_led.BackColor = System.Drawing.Color.Transparent;
+            this.key0_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key0_led.Image = ((System.Drawing.Image)(resources.GetObject("key0_led.Image")));
+            this.key0_led.Location = new System.Drawing.Point(94, 261);
+            this.key0_led.Name = "key0_led";
+            this.key0_led.Size = new System.Drawing.Size(10, 10);
+            this.key0_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key0_led.TabIndex = 36;
+            this.key0_led.TabStop = false;
+            // 
+            // key_star_led
+            // 
+            this.key_star_led.BackColor = System.Drawing.Color.Transparent;
+            this.key_star_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key_star_led.Image = ((System.Drawing.Image)(resources.GetObject("key_star_led.Image")));
+            this.key_star_led.Location = new System.Drawing.Point(41, 261);
+            this.key_star_led.Name = "key_star_led";
+            this.key_star_led.Size = new System.Drawing.Size(10, 10);
+            this.key_star_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key_star_led.TabIndex = 35;
+            this.key_star_led.TabStop = false;
+            // 
+            // key9_led
+            // 
+            this.key9_led.BackColor = System.Drawing.Color.Transparent;
+            this.key9_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key9_led.Image = ((System.Drawing.Image)(resources.GetObject("key9_led.Image")));
+            this.key9_led.Location = new System.Drawing.Point(147, 212);
+            this.key9_led.Name = "key9_led";
+            this.key9_led.Size = new System.Drawing.Size(10, 10);
+            this.key9_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key9_led.TabIndex = 34;
+            this.key9_led.TabStop = false;
+            // 
+            // key8_led
+            // 
+            this.key8_led.BackColor = System.Drawing.Color.Transparent;
+            this.key8_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key8_led.Image = ((System.Drawing.Image)(resources.GetObject("key8_led.Image")));
+            this.key8_led.Location = new System.Drawing.Point(94, 212);
+            this.key8_led.Name = "key8_led";
+            this.key8_led.Size = new System.Drawing.Size(10, 10);
+            this.key8_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key8_led.TabIndex = 33;
+            this.key8_led.TabStop = false;
+            // 
+            // key7_led
+            // 
+            this.key7_led.BackColor = System.Drawing.Color.Transparent;
+            this.key7_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key7_led.Image = ((System.Drawing.Image)(resources.GetObject("key7_led.Image")));
+            this.key7_led.Location = new System.Drawing.Point(40, 212);
+            this.key7_led.Name = "key7_led";
+            this.key7_led.Size = new System.Drawing.Size(10, 10);
+            this.key7_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key7_led.TabIndex = 32;
+            this.key7_led.TabStop = false;
+            // 
+            // key6_led
+            // 
+            this.key6_led.BackColor = System.Drawing.Color.Transparent;
+            this.key6_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key6_led.Image = ((System.Drawing.Image)(resources.GetObject("key6_led.Image")));
+            this.key6_led.Location = new System.Drawing.Point(147, 162);
+            this.key6_led.Name = "key6_led";
+            this.key6_led.Size = new System.Drawing.Size(10, 10);
+            this.key6_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key6_led.TabIndex = 31;
+            this.key6_led.TabStop = false;
+            // 
+            // key5_led
+            // 
+            this.key5_led.BackColor = System.Drawing.Color.Transparent;
+            this.key5_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key5_led.Image = ((System.Drawing.Image)(resources.GetObject("key5_led.Image")));
+            this.key5_led.Location = new System.Drawing.Point(93, 163);
+            this.key5_led.Name = "key5_led";
+            this.key5_led.Size = new System.Drawing.Size(10, 10);
+            this.key5_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key5_led.TabIndex = 30;
+            this.key5_led.TabStop = false;
+            // 
+            // key4_led
+            // 
+            this.key4_led.BackColor = System.Drawing.Color.Transparent;
+            this.key4_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key4_led.Image = ((System.Drawing.Image)(resources.GetObject("key4_led.Image")));
+            this.key4_led.Location = new System.Drawing.Point(40, 163);
+            this.key4_led.Name = "key4_led";
+            this.key4_led.Size = new System.Drawing.Size(10, 10);
+            this.key4_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key4_led.TabIndex = 29;
+            this.key4_led.TabStop = false;
+            // 
+            // key3_led
+            // 
+            this.key3_led.BackColor = System.Drawing.Color.Transparent;
+            this.key3_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key3_led.Image = ((System.Drawing.Image)(resources.GetObject("key3_led.Image")));
+            this.key3_led.Location = new System.Drawing.Point(146, 114);
+            this.key3_led.Name = "key3_led";
+            this.key3_led.Size = new System.Drawing.Size(10, 10);
+            this.key3_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key3_led.TabIndex = 28;
+            this.key3_led.TabStop = false;
+            // 
+            // key2_led
+            // 
+            this.key2_led.BackColor = System.Drawing.Color.Transparent;
+            this.key2_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key2_led.Image = ((System.Drawing.Image)(resources.GetObject("key2_led.Image")));
+            this.key2_led.Location = new System.Drawing.Point(93, 114);
+            this.key2_led.Name = "key2_led";
+            this.key2_led.Size = new System.Drawing.Size(10, 10);
+            this.key2_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key2_led.TabIndex = 27;
+            this.key2_led.TabStop = false;
+            // 
+            // key1_led
+            // 
+            this.key1_led.BackColor = System.Drawing.Color.Transparent;
+            this.key1_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.key1_led.Image = ((System.Drawing.Image)(resources.GetObject("key1_led.Image")));
+            this.key1_led.Location = new System.Drawing.Point(40, 115);
+            this.key1_led.Name = "key1_led";
+            this.key1_led.Size = new System.Drawing.Size(10, 10);
+            this.key1_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.key1_led.TabIndex = 26;
+            this.key1_led.TabStop = false;
+            // 
+            // level5_led
+            // 
+            this.level5_led.BackColor = System.Drawing.Color.Transparent;
+            this.level5_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.level5_led.Image = ((System.Drawing.Image)(resources.GetObject("level5_led.Image")));
+            this.level5_led.Location = new System.Drawing.Point(173, 71);
+            this.level5_led.Name = "level5_led";
+            this.level5_led.Size = new System.Drawing.Size(12, 12);
+            this.level5_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.level5_led.TabIndex = 25;
+            this.level5_led.TabStop = false;
+            // 
+            // level4_led
+            // 
+            this.level4_led.BackColor = System.Drawing.Color.Transparent;
+            this.level4_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.level4_led.Image = ((System.Drawing.Image)(resources.GetObject("level4_led.Image")));
+            this.level4_led.Location = new System.Drawing.Point(173, 56);
+            this.level4_led.Name = "level4_led";
+            this.level4_led.Size = new System.Drawing.Size(12, 12);
+            this.level4_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.level4_led.TabIndex = 24;
+            this.level4_led.TabStop = false;
+            // 
+            // level3_led
+            // 
+            this.level3_led.BackColor = System.Drawing.Color.Transparent;
+            this.level3_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.level3_led.Image = ((System.Drawing.Image)(resources.GetObject("level3_led.Image")));
+            this.level3_led.Location = new System.Drawing.Point(43, 86);
+            this.level3_led.Name = "level3_led";
+            this.level3_led.Size = new System.Drawing.Size(12, 12);
+            this.level3_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.level3_led.TabIndex = 23;
+            this.level3_led.TabStop = false;
+            // 
+            // level2_led
+            // 
+            this.level2_led.BackColor = System.Drawing.Color.Transparent;
+            this.level2_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.level2_led.Image = ((System.Drawing.Image)(resources.GetObject("level2_led.Image")));
+            this.level2_led.Location = new System.Drawing.Point(43, 71);
+            this.level2_led.Name = "level2_led";
+            this.level2_led.Size = new System.Drawing.Size(12, 12);
+            this.level2_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.level2_led.TabIndex = 22;
+            this.level2_led.TabStop = false;
+            // 
+            // level1_led
+            // 
+            this.level1_led.BackColor = System.Drawing.Color.Transparent;
+            this.level1_led.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.level1_led.Image = ((System.Drawing.Image)(resources.GetObject("level1_led.Image")));
+            this.level1_led.Location = new System.Drawing.Point(43, 56);
+            this.level1_led.Name = "level1_led";
+            this.level1_led.Size = new System.Drawing.Size(12, 12);
+            this.level1_led.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.level1_led.TabIndex = 21;
+            this.level1_led.TabStop = false;
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.BackColor = System.Drawing.SystemColors.Control;
+            this.menuStrip1.ForeColor = System.Drawing.Color.White;
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileToolStripMenuItem,
+            this.editToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(230, 24);
+            this.menuStrip1.TabIndex = 48;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // fileToolStripMenuItem
+            // 
+            this.fileToolStripMenuItem.BackColor = System.Drawing.SystemColors.Control;
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.openBackupFileToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.fileToolStripMenuItem.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
+            this.fileToolStripMenuItem.Text = "File";
+            this.fileToolStripMenuItem.DropDownOpening += new System.EventHandler(this.fileToolStripMenuItem_DropDownOpening);
+            // 
+            // openBackupFileToolStripMenuItem
+            // 
+            this.openBackupFileToolStripMenuItem.Name = "openBackupFileToolStripMenuItem";
+            this.openBackupFileToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
+            this.openBackupFileToolStripMenuItem.Text = "Open backup file";
+            this.openBackupFileToolStripMenuItem.ToolTipText = "Opens up a backup file in a new Visual window to enable copying.";
+            this.openBackupFileToolStripMenuItem.Click += new System.EventHandler(this.openBackupFileToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
+            this.closeToolStripMenuItem.Text = "Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // editToolStripMenuItem
+            // 
+            this.editToolStripMenuItem.BackColor = System.Drawing.SystemColors.Control;
+            this.editToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.copyToolStripMenuItem1,
+            this.pasteToolStripMenuItem1,
+            this.renameToolStripMenuItem1});
+            this.editToolStripMenuItem.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.editToolStripMenuItem.Name = "editToolStripMenuItem";
+            this.editToolStripMenuItem.Size = new System.Drawing.Size(39, 20);
+            this.editToolStripMenuItem.Text = "Edit";
+            this.editToolStripMenuItem.DropDownOpening += new System.EventHandler(this.editToolStripMenuItem_DropDownOpening);
+            // 
+            // copyToolStripMenuItem1
+            // 
+            this.copyToolStripMenuItem1.Name = "copyToolStripMenuItem1";
+            this.copyToolStripMenuItem1.Size = new System.Drawing.Size(117, 22);
+            this.copyToolStripMenuItem1.Text = "Copy";
+            this.copyToolStripMenuItem1.Click += new System.EventHandler(this.copyToolStripMenuItem_Click);
+            // 
+            // pasteToolStripMenuItem1
+            // 
+            this.pasteToolStripMenuItem1.Name = "pasteToolStripMenuItem1";
+            this.pasteToolStripMenuItem1.Size = new System.Drawing.Size(117, 22);
+            this.pasteToolStripMenuItem1.Text = "Paste";
+            this.pasteToolStripMenuItem1.Click += new System.EventHandler(this.pasteToolStripMenuItem_Click);
+            // 
+            // renameToolStripMenuItem1
+            // 
+            this.renameToolStripMenuItem1.Name = "renameToolStripMenuItem1";
+            this.renameToolStripMenuItem1.Size = new System.Drawing.Size(117, 22);
+            this.renameToolStripMenuItem1.Text = "Rename";
+            this.renameToolStripMenuItem1.Click += new System.EventHandler(this.renameToolStripMenuItem1_Click);
+            // 
+            // Control18Visual
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImage = global::PrisaTia.Properties.Resources.ControlProg;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.ClientSize = new System.Drawing.Size(230, 438);
+            this.Controls.Add(this.data_gb);
+            this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.keyd_led);
+            this.Controls.Add(this.key_level_led);
+            this.Controls.Add(this.keyc_led);
+            this.Controls.Add(this.keyb_led);
+            this.Controls.Add(this.keyex_led);
+            this.Controls.Add(this.keya_led);
+            this.Controls.Add(this.key_square_led);
+            this.Controls.Add(this.key0_led);
+            this.Controls.Add(this.key_star_led);
+            this.Controls.Add(this.key9_led);
+            this.Controls.Add(this.key8_led);
+            this.Controls.Add(this.key7_led);
+            this.Controls.Add(this.key6_led);
+            this.Controls.Add(this.key5_led);
+            this.Controls.Add(this.key4_led);
+            this.Controls.Add(this.key3_led);
+            this.Controls.Add(this.key2_led);
+            this.Controls.Add(this.key1_led);
+            this.Controls.Add(this.level5_led);
+            this.Controls.Add(this.level4_led);
+            this.Controls.Add(this.level3_led);
+            this.Controls.Add(this.level2_led);
+            this.Controls.Add(this.keyd_bn);
+            this.Controls.Add(this.keyb_bn);
+            this.Controls.Add(this.level1_led);
+            this.Controls.Add(this.keylevel_bn);
+            this.Controls.Add(this.keyc_bn);
+            this.Controls.Add(this.keyex_bn);
+            this.Controls.Add(this.keya_bn);
+            this.Controls.Add(this.keysquare_bn);
+            this.Controls.Add(this.key0_bn);
+            this.Controls.Add(this.keystar_bn);
+            this.Controls.Add(this.key9_bn);
+            this.Controls.Add(this.key8_bn);
+            this.Controls.Add(this.key7_bn);
+            this.Controls.Add(this.key6_bn);
+            this.Controls.Add(this.key4_bn);
+            this.Controls.Add(this.key3_bn);
+            this.Controls.Add(this.key5_bn);
+            this.Controls.Add(this.key2_bn);
+            this.Controls.Add(this.key1_bn);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.Name = "Control18Visual";
+            this.Text = "Control18";
+            this.TransparencyKey = System.Drawing.Color.Aqua;
+            this.key_cms.ResumeLayout(false);
+            this.data_gb.ResumeLayout(false);
+            this.data_gb.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.keyd_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key_level_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keyc_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keyb_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keyex_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keya_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key_square_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key0_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key_star_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key9_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key8_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key7_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key6_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key5_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key4_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key3_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key2_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.key1_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level5_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level4_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level3_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level2_led)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.level1_led)).EndInit();
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Button key1_bn;
+        private System.Windows.Forms.ContextMenuStrip key_cms;
+        private System.Windows.Forms.Button key2_bn;
+        private System.Windows.Forms.Button key3_bn;
+        private System.Windows.Forms.Button key4_bn;
+        private System.Windows.Forms.Button key5_bn;
+        private System.Windows.Forms.Button key6_bn;
+        private System.Windows.Forms.Button key7_bn;
+        private System.Windows.Forms.Button key8_bn;
+        private System.Windows.Forms.Button key9_bn;
+        private System.Windows.Forms.Button keystar_bn;
+        private System.Windows.Forms.Button key0_bn;
+        private System.Windows.Forms.Button keysquare_bn;
+        private System.Windows.Forms.Button keya_bn;
+        private System.Windows.Forms.Button keyex_bn;
+        private System.Windows.Forms.Button keyb_bn;
+        private System.Windows.Forms.Button keyc_bn;
+        private System.Windows.Forms.Button keylevel_bn;
+        private System.Windows.Forms.Button keyd_bn;
+        private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem;
+        private LedVisual level1_led;
+        private LedVisual level2_led;
+        private LedVisual level3_led;
+        private LedVisual level4_led;
+        private LedVisual level5_led;
+        private LedVisual key1_led;
+        private LedVisual key2_led;
+        private LedVisual key3_led;
+        private LedVisual key4_led;
+        private LedVisual key5_led;
+        private LedVisual key6_led;
+        private LedVisual key7_led;
+        private LedVisual key8_led;
+        private LedVisual key9_led;
+        private LedVisual key_star_led;
+        private LedVisual key0_led;
+        private LedVisual key_square_led;
+        private LedVisual keya_led;
+        private LedVisual keyex_led;
+        private LedVisual keyb_led;
+        private LedVisual keyc_led;
+        private LedVisual key_level_led;
+        private LedVisual keyd_led;
+        private System.Windows.Forms.GroupBox data_gb;
+        private System.Windows.Forms.Label data_level;
+        private System.Windows.Forms.ToolStripMenuItem renameToolStripMenuItem;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openBackupFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem renameToolStripMenuItem1;
+    }
+}
