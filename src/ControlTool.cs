@@ -4,7 +4,8 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using PrisaTia.MivonorProducts;
-using PrisaTia.MivonorProductConvert;
+using PrisaTia.MivonorProducts.MivonorProductConvert;
+using PrisaTia.MivonorProducts.MivonorProductVisual;
 using PrisaTia.MivonorProducts.MivonorProductComm;
 using PrisaTia.MivonorProducts.MivonorProductIdentity;
 
@@ -154,9 +155,9 @@ namespace PrisaTia
                 // Writing to a device needs both a loaded product and an open port; load_device_bn
                 // is enabled only while a port is open.
                 if (this.load_device_bn.Enabled) { this.save_device_bn.Enabled = true; }
-                // Export to progress files is offered only for the PROG model; every handler that
-                // may change product disables it first.
-                if (product.ProductIdentity.Model == ProductIdentity.MODEL.PROG) { this.save_to_progress_bn.Enabled = true; }
+                // Export to progress files is offered only for the PROG III model; every handler
+                // that may change product disables it first.
+                if (product.ProductIdentity.Model == ProductIdentity.MODEL.PROG_III) { this.save_to_progress_bn.Enabled = true; }
 
                 this.product_gb.Text = "Loaded device: " +
                                     product.ProductIdentity.Name +

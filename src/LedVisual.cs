@@ -1,4 +1,4 @@
-namespace PrisaTia
+namespace PrisaTia.MivonorProducts.MivonorProductVisual
 {
 	using System;
 	using System.Drawing;

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace PrisaTia
+namespace PrisaTia.MivonorProducts.MivonorProductVisual
 {
     /// <summary>
     /// Window for one product; it may open one backup file in a second ProductVisual placed to its

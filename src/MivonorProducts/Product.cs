@@ -5,6 +5,7 @@ using System.Xml;
 using PrisaTia.MivonorProducts.MivonorProductSettings.MivonorProductSettingsVisual;
 using PrisaTia.MivonorProducts.MivonorProductIdentity;
 using PrisaTia.MivonorProducts.MivonorProductComm;
+using PrisaTia.MivonorProducts.MivonorProductVisual;
 using System.Windows.Forms;
 
 namespace PrisaTia.MivonorProducts

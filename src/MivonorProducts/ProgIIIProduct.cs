@@ -60,7 +60,7 @@ namespace PrisaTia.MivonorProducts
         /// The button number is translated to the right place where the settings
         /// are stored on the product ( TD037160 ). 16*(level-1)+Key-1
         /// </summary>
-        public override MivonorProductMemoryLocation.ProductMemoryLocation CurrentMemoryLocation
+        public override MivonorProductMemory.MivonorProductMemoryLocations.MivonorProductMemoryLocation.ProductMemoryLocation CurrentMemoryLocation
         {
             get
             {

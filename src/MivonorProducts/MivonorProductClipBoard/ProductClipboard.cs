@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using PrisaTia.MivonorProducts.MivonorProductMemory.MivonorProductMemoryLocations.MivonorProductMemoryLocation;
-using PrisaTia.MivonorProducts.MivonorProductSettings.MivonorProductSettingsValues.MivonorProductSettingsValue;
-using PrisaTia.MivonorProducts.MivonorProductSettings.MivonorProductSettingsValues;
 
 namespace PrisaTia.MivonorProducts.MivonorProductClipBoard
 {

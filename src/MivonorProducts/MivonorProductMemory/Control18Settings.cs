@@ -1,6 +1,6 @@
 using PrisaTia.MivonorProducts.MivonorProductSettings;
 
-namespace PrisaTia.MivonorProducts.MivonorProductMemory
+namespace PrisaTia.MivonorProducts.MivonorProductSettings
 {
     /// <summary>
     /// Same byte layout as Control10Settings: fields packed into a 128-byte block, with the macro

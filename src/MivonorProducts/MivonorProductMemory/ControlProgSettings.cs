@@ -3,7 +3,7 @@ using PrisaTia.MivonorProducts.MivonorProductSettings;
 using PrisaTia.MivonorProducts.MivonorProductSettings.MivonorProductSettingsVisual;
 using System;
 
-namespace PrisaTia.MivonorProducts.MivonorProductMemory
+namespace PrisaTia.MivonorProducts.MivonorProductSettings
 {
     /// <summary>
     /// Settings layout plus factory defaults. Default values are hex strings with two characters

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PrisaTia.MivonorProducts.MivonorProduct;
 using PrisaTia.MivonorProducts.MivonorProductClipBoard;
 
 namespace PrisaTia.MivonorProducts.MivonorProductVisual

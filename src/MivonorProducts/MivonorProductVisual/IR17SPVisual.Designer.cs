@@ -1,4 +1,3 @@
-using PrisaTia.MivonorProducts.MivonorProductDisplay;
 
 namespace PrisaTia.MivonorProducts.MivonorProductVisual
 {

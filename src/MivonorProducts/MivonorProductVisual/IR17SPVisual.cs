@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using PrisaTia.MivonorProducts;
-using PrisaTia.MivonorProducts.MivonorProductDisplay;
 using PrisaTia.MivonorProducts.MivonorProductMemory.MivonorProductMemoryLocations.MivonorProductMemoryLocation;
 using PrisaTia.MivonorProducts.MivonorProductClipBoard;
 

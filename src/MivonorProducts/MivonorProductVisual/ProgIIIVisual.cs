@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PrisaTia.MivonorProducts.MivonorProductClipBoard;
 using PrisaTia.MivonorProducts.MivonorProductMemory;
 using PrisaTia.MivonorProducts.MivonorProductMemory.MivonorProductMemoryLocations;
-using PrisaTia.Util;
 
 namespace PrisaTia.MivonorProducts.MivonorProductVisual
 {
