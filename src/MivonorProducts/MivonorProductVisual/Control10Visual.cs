@@ -356,6 +356,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Control10Visual));
             this.key1_bn = new System.Windows.Forms.Button();
             this.key_cms = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.addkeyboardsimulationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pasteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.renameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -433,6 +434,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             // key_cms
             // 
             this.key_cms.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.addkeyboardsimulationToolStripMenuItem,
             this.copyToolStripMenuItem,
             this.pasteToolStripMenuItem,
             this.renameToolStripMenuItem});
@@ -440,6 +442,13 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.key_cms.Size = new System.Drawing.Size(118, 70);
             this.key_cms.Opening += new System.ComponentModel.CancelEventHandler(this.key_cms_Opening);
             this.key_cms.Click += new System.EventHandler(this.key_cms_Click);
+            // 
+            // addkeyboardsimulationToolStripMenuItem
+            // 
+            this.addkeyboardsimulationToolStripMenuItem.Name = "addkeyboardsimulationToolStripMenuItem";
+            this.addkeyboardsimulationToolStripMenuItem.Size = new System.Drawing.Size(207, 22);
+            this.addkeyboardsimulationToolStripMenuItem.Text = "Add keyboard simulation";
+            this.addkeyboardsimulationToolStripMenuItem.Click += new System.EventHandler(this.addkeyboardsimulationToolStripMenuItem_Click);
             // 
             // copyToolStripMenuItem
             // 
@@ -942,6 +951,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
 
         private System.Windows.Forms.Button key1_bn;
         private System.Windows.Forms.ContextMenuStrip key_cms;
+        private System.Windows.Forms.ToolStripMenuItem addkeyboardsimulationToolStripMenuItem;
         private System.Windows.Forms.Button key2_bn;
         private System.Windows.Forms.Button key3_bn;
         private System.Windows.Forms.Button key4_bn;

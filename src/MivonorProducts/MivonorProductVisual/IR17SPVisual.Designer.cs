@@ -33,6 +33,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IR17SPVisual));
             this.key1_bn = new System.Windows.Forms.Button();
             this.key_cms = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.addkeyboardsimulationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pasteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.renameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -134,12 +135,20 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             // key_cms
             // 
             this.key_cms.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.addkeyboardsimulationToolStripMenuItem,
             this.copyToolStripMenuItem,
             this.pasteToolStripMenuItem,
             this.renameToolStripMenuItem});
             this.key_cms.Name = "key_cms";
             this.key_cms.Size = new System.Drawing.Size(118, 70);
             this.key_cms.Opening += new System.ComponentModel.CancelEventHandler(this.key_cms_Opening);
+            // 
+            // addkeyboardsimulationToolStripMenuItem
+            // 
+            this.addkeyboardsimulationToolStripMenuItem.Name = "addkeyboardsimulationToolStripMenuItem";
+            this.addkeyboardsimulationToolStripMenuItem.Size = new System.Drawing.Size(207, 22);
+            this.addkeyboardsimulationToolStripMenuItem.Text = "Add keyboard simulation";
+            this.addkeyboardsimulationToolStripMenuItem.Click += new System.EventHandler(this.addkeyboardsimulationToolStripMenuItem_Click);
             // 
             // copyToolStripMenuItem
             // 
@@ -934,6 +943,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
         private System.Windows.Forms.Label data_level;
         private LedVisual level5_led;
         private System.Windows.Forms.ContextMenuStrip key_cms;
+        private System.Windows.Forms.ToolStripMenuItem addkeyboardsimulationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem renameToolStripMenuItem;

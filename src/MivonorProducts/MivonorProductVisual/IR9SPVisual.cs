@@ -42,6 +42,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
         private GroupBox data_gb;
         private Label data_level;
         private ContextMenuStrip key_cms;
+        private ToolStripMenuItem addkeyboardsimulationToolStripMenuItem;
         private ToolStripMenuItem copyToolStripMenuItem;
         private ToolStripMenuItem pasteToolStripMenuItem;
         private ToolStripMenuItem renameToolStripMenuItem;
@@ -422,6 +423,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             ComponentResourceManager resources = new ComponentResourceManager(typeof(IR9SPVisual));
             this.key1_bn = new Button();
             this.key_cms = new ContextMenuStrip(this.components);
+            this.addkeyboardsimulationToolStripMenuItem = new ToolStripMenuItem();
             this.copyToolStripMenuItem = new ToolStripMenuItem();
             this.pasteToolStripMenuItem = new ToolStripMenuItem();
             this.renameToolStripMenuItem = new ToolStripMenuItem();
@@ -497,12 +499,20 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             // key_cms
             //
             this.key_cms.Items.AddRange(new ToolStripItem[] {
+                this.addkeyboardsimulationToolStripMenuItem,
                 this.copyToolStripMenuItem,
                 this.pasteToolStripMenuItem,
                 this.renameToolStripMenuItem});
             this.key_cms.Name = "key_cms";
             this.key_cms.Size = new Size(118, 70);
             this.key_cms.Opening += new CancelEventHandler(this.key_cms_Opening);
+            //
+            // addkeyboardsimulationToolStripMenuItem
+            //
+            this.addkeyboardsimulationToolStripMenuItem.Name = "addkeyboardsimulationToolStripMenuItem";
+            this.addkeyboardsimulationToolStripMenuItem.Size = new Size(207, 22);
+            this.addkeyboardsimulationToolStripMenuItem.Text = "Add keyboard simulation";
+            this.addkeyboardsimulationToolStripMenuItem.Click += new EventHandler(this.addkeyboardsimulationToolStripMenuItem_Click);
             //
             // copyToolStripMenuItem
             //
