@@ -12,7 +12,7 @@ namespace PrisaTia.Tests
     {
         internal static string Data(int seed)
         {
-            return string.Concat(Enumerable.Range(0, 101).Select(i => ((seed + i) & 0xFF).ToString("x2")));
+            return string.Concat(Enumerable.Range(0, 101).Select(i => ((seed + i) & 0xFF).ToString("X2")));
         }
 
         internal static Product ProgIII()
@@ -20,7 +20,7 @@ namespace PrisaTia.Tests
             ProductIdentity identity = new ProductIdentity { Model = ProductIdentity.MODEL.PROG_III, Version = "325" };
             Product product = Product.CreateProduct(identity);
             product.ProductSettings = ProductSettings.CreateSettings(identity);
-            product.ProductSettings.Settings = string.Concat(Enumerable.Range(0, 123).Select(i => (i & 0x7F).ToString("x2")));
+            product.ProductSettings.Settings = string.Concat(Enumerable.Range(0, 123).Select(i => (i & 0x7F).ToString("X2")));
             return product;
         }
 
