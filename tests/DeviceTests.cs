@@ -151,5 +151,29 @@ namespace PrisaTia.Tests
                 Assert.StartsWith("12ff", memory.ZwaveMemory.ToLower());
             }
         }
+
+        [Fact]
+        public void IntelHexRowsAlignAndABadChecksumIsRefused()
+        {
+            string hex = DeviceComm.CreateIntelHex(MainWindowTests.Data(0).Substring(0, 40), 0x0A);
+
+            Assert.StartsWith(":06000a00", hex);
+            Assert.Contains(":0e001000", hex);
+            Assert.EndsWith(":00000001FF\r\n", hex);
+            Assert.Equal(MainWindowTests.Data(0).Substring(0, 40), DeviceComm.ExtractIntelHex(hex));
+            Assert.Throws<CommunicationException>(() => DeviceComm.ExtractIntelHex(hex.Replace(":06000a00", ":06000a01")));
+        }
+
+        [Fact]
+        public void UploadTheDeviceRefusesRaisesACommunicationError()
+        {
+            using (new StandIn("COM45", "0d", "210"))
+            {
+                DeviceComm comm = new DeviceComm();
+                comm.Open("COM45");
+                Assert.Throws<CommunicationException>(() => comm.Upload(":0100000000FE\r\n:00000001FF\r\n"));
+                comm.Close();
+            }
+        }
     }
 }
