@@ -18,8 +18,8 @@ namespace PrisaTia
     public class ControlTool : Form
     {
         /// <summary>
-        /// Set after a device read, cleared after any save or clear; when set, clearing or closing
-        /// asks whether to save first.
+        /// Set after a device read, cleared after any save or clear and when a load leaves nothing
+        /// loaded; when set, clearing or closing asks whether to save first.
         /// </summary>
         private bool loaded_not_saved = false;
         private DeviceComm comm = new DeviceComm();
@@ -109,8 +109,9 @@ namespace PrisaTia
             this.transfer_gb.Update();
             this.product_gb.Update();
             // Cleared first so a thrown read leaves product null instead of keeping the previous
-            // product.
+            // product, and nothing is left to be saved.
             product = null;
+            loaded_not_saved = false;
             try
             {
                 product = Product.CreateFromDevice(this.comm, transfer_pb);
@@ -215,6 +216,7 @@ namespace PrisaTia
                     // On the other caught errors product is left as it was, and loadedDeviceCheck
                     // redraws from that.
                     product = null;
+                    loaded_not_saved = false;
                 }
                 catch (NullReferenceException)
                 {
@@ -426,7 +428,11 @@ namespace PrisaTia
                 {
                     SaveToProgress.Save(product, saveFileDialog1.FileName);
                 }
-                catch (ProductNotSupportedException) {}
+                catch (ProductNotSupportedException x)
+                {
+                    MessageBox.Show("Product not supported: " + x.Message);
+                    return;
+                }
                 loaded_not_saved = false;
             }
         }

@@ -35,6 +35,8 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
 		public void EnableBlink(double blink_time_ms)
 		{
 			led_timer = new Timer(blink_time_ms);
+			// Ticks are raised on this control's UI thread, where the image may be changed.
+			led_timer.SynchronizingObject = this;
 			led_timer.Elapsed += new ElapsedEventHandler(timer_event);
 		}
 

@@ -190,10 +190,16 @@ namespace PrisaTia
                 // CreateText overwrites any existing file and writes UTF-8. Write(object) stores
                 // the writer's ToString(), which is the whole XML text.
                 StreamWriter doc_writer = doc.CreateText();
-                doc_writer.Write(writer);
-                // A failure partway through the loop leaves the pages written so far on disk, and
-                // the later pages are not written.
-                doc_writer.Close();
+                try
+                {
+                    doc_writer.Write(writer);
+                }
+                finally
+                {
+                    // A failure partway through the loop leaves the pages written so far on disk,
+                    // and the later pages are not written.
+                    doc_writer.Close();
+                }
             }
         }
 

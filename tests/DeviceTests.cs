@@ -37,6 +37,14 @@ namespace PrisaTia.Tests
             }
         }
 
+        /// <summary>
+        /// Stops the stand-in where it is, so it neither reads nor answers any more.
+        /// </summary>
+        public void Stall()
+        {
+            Process.Start("kill", "-STOP " + process.Id).WaitForExit();
+        }
+
         public void Dispose()
         {
             process.Kill();
@@ -50,7 +58,7 @@ namespace PrisaTia.Tests
         [Fact]
         public void MainWindowOpensLoadsAndClosesTheDevice()
         {
-            using (new StandIn("COM41", "00", "325"))
+            using (StandIn device = new StandIn("COM41", "00", "325"))
             using (ControlTool window = new ControlTool())
             {
                 window.Show();
@@ -64,6 +72,12 @@ namespace PrisaTia.Tests
                 Assert.Equal(CheckState.Checked, Ui.Find<CheckBox>(window, "settings_cb").CheckState);
                 Assert.True(Ui.Find<Button>(window, "save_device_bn").Enabled);
                 Assert.True(Ui.Find<Button>(window, "save_to_progress_bn").Enabled);
+
+                // A failed second read leaves nothing loaded and so nothing to offer for saving.
+                device.Stall();
+                Assert.True(Ui.Dismiss(Ui.Find<Button>(window, "load_device_bn").PerformClick, DialogResult.OK));
+                Assert.Equal("Loaded device:", Ui.Find<GroupBox>(window, "product_gb").Text);
+                Assert.False(Ui.Dismiss(Ui.Find<Button>(window, "clear_bn").PerformClick, DialogResult.No));
 
                 open.PerformClick();
                 Assert.Equal("Connected Device", Ui.Find<GroupBox>(window, "device_comm_gb").Text);
@@ -162,16 +176,26 @@ namespace PrisaTia.Tests
             Assert.EndsWith(":00000001FF\r\n", hex);
             Assert.Equal(MainWindowTests.Data(0).Substring(0, 40), DeviceComm.ExtractIntelHex(hex));
             Assert.Throws<CommunicationException>(() => DeviceComm.ExtractIntelHex(hex.Replace(":06000a00", ":06000a01")));
+            // A last record cut short by a read timeout is skipped.
+            Assert.Equal(MainWindowTests.Data(0).Substring(0, 12), DeviceComm.ExtractIntelHex(hex.Substring(0, hex.IndexOf(":0e0010") + 37)));
         }
 
         [Fact]
-        public void UploadTheDeviceRefusesRaisesACommunicationError()
+        public void UploadTheDeviceRefusesOrStallsOnRaisesACommunicationError()
         {
             using (new StandIn("COM45", "0d", "210"))
             {
                 DeviceComm comm = new DeviceComm();
                 comm.Open("COM45");
                 Assert.Throws<CommunicationException>(() => comm.Upload(":0100000000FE\r\n:00000001FF\r\n"));
+                comm.Close();
+            }
+            using (StandIn device = new StandIn("COM46", "0d", "210", true))
+            {
+                DeviceComm comm = new DeviceComm();
+                comm.Open("COM46");
+                device.Stall();
+                Assert.Throws<CommunicationException>(() => comm.Upload(DeviceComm.CreateIntelHex(MainWindowTests.Data(0), 0)));
                 comm.Close();
             }
         }

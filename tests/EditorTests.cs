@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using PrisaTia.MivonorProducts;
 using PrisaTia.MivonorProducts.MivonorProductIdentity;
@@ -90,6 +92,27 @@ namespace PrisaTia.Tests
                 Ui.Answer<CreateKeySimulation>(add.PerformClick, dialog => Ui.Find<Button>(dialog, "create_and_exit_bn").PerformClick());
                 Assert.True(((ProductStandardMemoryLocation)product.CurrentMemoryLocation).KeyboardSimulation);
                 Assert.Equal("Keyb simul", Ui.Find<Label>(visual, "data_level").Text);
+                visual.Close();
+            }
+        }
+
+        [Fact]
+        public void LevelLedBlinksOnTheWindowThread()
+        {
+            using (Form visual = Create(ProductIdentity.MODEL.CONTROL_10).Visual())
+            {
+                visual.Show();
+                Application.DoEvents();
+                PictureBox led = Ui.Find<PictureBox>(visual, "level2_led");
+                Image lit = led.Image;
+                Thread.Sleep(700);
+                Assert.Same(lit, led.Image);
+                for (int i = 0; i < 100 && led.Image == lit; i++)
+                {
+                    Thread.Sleep(10);
+                    Application.DoEvents();
+                }
+                Assert.NotSame(lit, led.Image);
                 visual.Close();
             }
         }

@@ -42,6 +42,13 @@ namespace PrisaTia.Tests
         }
 
         [Fact]
+        public void ModuleLocationCountFollowsItsFirmwareVersion()
+        {
+            Assert.Equal(161u, Product.CreateProduct(new ProductIdentity { Model = ProductIdentity.MODEL.PROG_III_MODULE, Version = "320" }).ProductMemory.ProductMemoryLocations.Size);
+            Assert.Equal(256u, Product.CreateProduct(new ProductIdentity { Model = ProductIdentity.MODEL.PROG_III_MODULE, Version = "325" }).ProductMemory.ProductMemoryLocations.Size);
+        }
+
+        [Fact]
         public void SavedFileLoadsBackWithLocationsAndSettings()
         {
             Product product = ProgIII();

@@ -46,5 +46,28 @@ namespace PrisaTia.Tests
             }
             Assert.True(answered, typeof(T).Name + " was not shown");
         }
+
+        /// <summary>
+        /// Runs trigger and closes with result every form that it shows; returns whether any was.
+        /// </summary>
+        public static bool Dismiss(Action trigger, DialogResult result)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            bool shown = false;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Except(before).Where(f => f.Visible).ToArray())
+                    {
+                        shown = true;
+                        form.DialogResult = result;
+                    }
+                };
+                timer.Start();
+                trigger();
+            }
+            return shown;
+        }
     }
 }

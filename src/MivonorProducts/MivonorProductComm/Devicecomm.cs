@@ -96,6 +96,9 @@ namespace PrisaTia.MivonorProducts.MivonorProductComm
             catch (TimeoutException)
             {
             }
+            catch (CommunicationException)
+            {
+            }
             return null;
         }
 
@@ -267,9 +270,9 @@ namespace PrisaTia.MivonorProducts.MivonorProductComm
                     UInt32 count = Convert.ToUInt32(src.Substring((int)pos + 1, 2), 16);
                     pos += 3;
                     sum += (byte)count;
-                    // A record with too few characters left is skipped without checking. Its count
-                    // characters are still consumed.
-                    if (pos + ((count + 2) * 2) < src.Length)
+                    // A record with too few characters left for its address, type, data and
+                    // checksum is skipped without checking. Its count characters are still consumed.
+                    if (pos + ((count + 4) * 2) <= src.Length)
                     {
                         UInt32 i;
                         // The three bytes here are the two address bytes and the type byte. They
@@ -549,7 +552,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductComm
                                     break;
                             } while (--count != 0);
                             if (count == 0)
-                                throw new Exception("Timeout reading echo using new comm");
+                                throw new CommunicationException("Timeout reading echo using new comm");
 
                             int r = comm.Read(b, 0, num);
                             if (r != num)
@@ -570,7 +573,11 @@ namespace PrisaTia.MivonorProducts.MivonorProductComm
                         }
                     }
                 }
-                catch (TimeoutException) { }
+                catch (TimeoutException)
+                {
+                    // A write cut short by a stalled device must not pass for a complete one.
+                    throw new CommunicationException("Timeout writing to device");
+                }
                 finally
                 {
                     // Restores the 500 ms default after any raised timeout.

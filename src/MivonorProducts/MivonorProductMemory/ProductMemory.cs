@@ -151,7 +151,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductMemory
 
                 // Each downloaded byte arrives as two hex characters, so 0x4000 bytes must give
                 // 0x8000 characters; any other length is rejected.
-                if ((s1.Length != sizes.zwave.Value * 2) || (s1.Length == null))
+                if ((s1 == null) || (s1.Length != sizes.zwave.Value * 2))
                 {
                     throw new CommunicationException("Wrong amount of zwave data downloaded");
                 }
@@ -359,10 +359,13 @@ namespace PrisaTia.MivonorProducts.MivonorProductMemory
                     memorynode.AppendChild(n);
 
                     // Set on the Memory node inside the loop, so it is written only when at least
-                    // one location is valid.
-                    XmlAttribute z = xml.CreateAttribute("Zwave");
-                    z.Value = zwaveMemory;
-                    memorynode.Attributes.Append(z);
+                    // one location is valid, and only when a zwave block is held.
+                    if (zwaveMemory != null)
+                    {
+                        XmlAttribute z = xml.CreateAttribute("Zwave");
+                        z.Value = zwaveMemory;
+                        memorynode.Attributes.Append(z);
+                    }
 
                 }
             }

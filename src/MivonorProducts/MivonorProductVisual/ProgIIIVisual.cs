@@ -273,6 +273,12 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             showKey();
         }
 
+        private void key0_bn_Click(object sender, EventArgs e)
+        {
+            product.Key = ProgIIIProduct.KEY.KEY0;
+            showKey();
+        }
+
         private void keysquare_bn_Click(object sender, EventArgs e)
         {
             product.Key = ProgIIIProduct.KEY.KEY_SQUARE;
@@ -1158,6 +1164,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.key0_bn.Size = new System.Drawing.Size(43, 43);
             this.key0_bn.TabIndex = 13;
             this.key0_bn.UseVisualStyleBackColor = false;
+            this.key0_bn.Click += new System.EventHandler(this.key0_bn_Click);
             this.key0_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key0_bn_MouseDown);
             // 
             // keystar_bn

@@ -21,8 +21,8 @@ namespace PrisaTia.MivonorProducts.MivonorProductMemory.MivonorProductMemoryLoca
             {
                 case MivonorProductIdentity.ProductIdentity.MODEL.PROG_III_MODULE:
                     // The minor version is parsed from hex, so version "325" compares 0x25 (37)
-                    // against 25.
-                    if ((identity.MajorVersion == 3) && (identity.MinorVersion >= 25))
+                    // against 0x25.
+                    if ((identity.MajorVersion == 3) && (identity.MinorVersion >= 0x25))
                     {
                         Size = 256;
                     }
