@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for a Mivonor device, for machines that have none attached.
 
-It serves the device's serial protocol, as src/MivonorProducts/MivonorProductComm/Devicecomm.cs
+It serves the device's serial protocol, as src/MivonorProducts/MivonorProductComm/DeviceComm.cs
 speaks it, on a pseudo-terminal, and makes a symbolic link named after the port (e.g. COM3) in
 the current directory that points at it; under Mono, SerialPort opens PortName as that path.
 It holds a 64 KiB memory and a 0x4000-byte zwave block, both erased (0xFF) at start: uploads
