@@ -22,7 +22,7 @@ namespace PrisaTia
 		private System.Windows.Forms.RadioButton	keyb_sim_type_onerest_rb;
 		private System.Windows.Forms.NumericUpDown	keyb_scancode1_nud;
 		private System.Windows.Forms.NumericUpDown	keyb_scancode2_nud;
-		private System.Windows.Forms.NumericUpDown	keyb_scancode3_nub;
+		private System.Windows.Forms.NumericUpDown	keyb_scancode3_nud;
 		private System.Windows.Forms.GroupBox		keyb_scancodes_gb;
 		private System.Windows.Forms.Button			create_and_exit_bn;
 		private System.Windows.Forms.Button			cancel_bn;
@@ -62,7 +62,7 @@ namespace PrisaTia
 					simulation_type,
 					(byte) keyb_scancode1_nud.Value,
 					(byte) keyb_scancode2_nud.Value,
-					(byte) keyb_scancode3_nub.Value);
+					(byte) keyb_scancode3_nud.Value);
 
 				return ret;
 			}
@@ -105,7 +105,7 @@ namespace PrisaTia
 			this.keyb_sim_type_onerest_rb = new System.Windows.Forms.RadioButton();
 			this.keyb_scancode1_nud = new System.Windows.Forms.NumericUpDown();
 			this.keyb_scancode2_nud = new System.Windows.Forms.NumericUpDown();
-			this.keyb_scancode3_nub = new System.Windows.Forms.NumericUpDown();
+			this.keyb_scancode3_nud = new System.Windows.Forms.NumericUpDown();
 			this.keyb_rep_mult_gb = new System.Windows.Forms.GroupBox();
 			this.keyb_sim_type_gb = new System.Windows.Forms.GroupBox();
 			this.keyb_scancodes_gb = new System.Windows.Forms.GroupBox();
@@ -116,7 +116,7 @@ namespace PrisaTia
 			((System.ComponentModel.ISupportInitialize)(this.keyb_rep_mult_nud)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.keyb_scancode1_nud)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.keyb_scancode2_nud)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.keyb_scancode3_nub)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.keyb_scancode3_nud)).BeginInit();
 			this.keyb_rep_mult_gb.SuspendLayout();
 			this.keyb_sim_type_gb.SuspendLayout();
 			this.keyb_scancodes_gb.SuspendLayout();
@@ -217,18 +217,18 @@ namespace PrisaTia
 			this.keyb_scancode2_nud.TabIndex = 6;
 			this.cks_tt.SetToolTip(this.keyb_scancode2_nud, resources.GetString("keyb_scancode2_nud.ToolTip"));
 			// 
-			// keyb_scancode3_nub
+			// keyb_scancode3_nud
 			// 
-			this.keyb_scancode3_nub.Location = new System.Drawing.Point(21, 68);
-			this.keyb_scancode3_nub.Maximum = new decimal(new int[] {
+			this.keyb_scancode3_nud.Location = new System.Drawing.Point(21, 68);
+			this.keyb_scancode3_nud.Maximum = new decimal(new int[] {
             126,
             0,
             0,
             0});
-			this.keyb_scancode3_nub.Name = "keyb_scancode3_nub";
-			this.keyb_scancode3_nub.Size = new System.Drawing.Size(47, 20);
-			this.keyb_scancode3_nub.TabIndex = 7;
-			this.cks_tt.SetToolTip(this.keyb_scancode3_nub, resources.GetString("keyb_scancode3_nub.ToolTip"));
+			this.keyb_scancode3_nud.Name = "keyb_scancode3_nud";
+			this.keyb_scancode3_nud.Size = new System.Drawing.Size(47, 20);
+			this.keyb_scancode3_nud.TabIndex = 7;
+			this.cks_tt.SetToolTip(this.keyb_scancode3_nud, resources.GetString("keyb_scancode3_nud.ToolTip"));
 			// 
 			// keyb_rep_mult_gb
 			// 
@@ -253,7 +253,7 @@ namespace PrisaTia
 			// 
 			// keyb_scancodes_gb
 			// 
-			this.keyb_scancodes_gb.Controls.Add(this.keyb_scancode3_nub);
+			this.keyb_scancodes_gb.Controls.Add(this.keyb_scancode3_nud);
 			this.keyb_scancodes_gb.Controls.Add(this.keyb_scancode2_nud);
 			this.keyb_scancodes_gb.Controls.Add(this.keyb_scancode1_nud);
 			this.keyb_scancodes_gb.Location = new System.Drawing.Point(135, 105);
@@ -307,7 +307,7 @@ namespace PrisaTia
 			((System.ComponentModel.ISupportInitialize)(this.keyb_rep_mult_nud)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.keyb_scancode1_nud)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.keyb_scancode2_nud)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.keyb_scancode3_nub)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.keyb_scancode3_nud)).EndInit();
 			this.keyb_rep_mult_gb.ResumeLayout(false);
 			this.keyb_sim_type_gb.ResumeLayout(false);
 			this.keyb_sim_type_gb.PerformLayout();

@@ -24,7 +24,7 @@ namespace PrisaTia
         private System.Windows.Forms.Button select_ir_5_sp_bn;
         private System.Windows.Forms.Button select_access_maxi_bn;
         private System.Windows.Forms.Button select_access_medi_bn;
-        private System.Windows.Forms.Button select_progress_mobule_bn;
+        private System.Windows.Forms.Button select_progress_module_bn;
         private System.Windows.Forms.GroupBox select_product_gb;
         private System.Windows.Forms.Button select_c10tv_bn;
         /// <summary>
@@ -136,7 +136,7 @@ namespace PrisaTia
             DialogResult = DialogResult.OK;
             this.Close();
         }
-        private void select_progress_mobule_bn_Click(object sender, System.EventArgs e)
+        private void select_progress_module_bn_Click(object sender, System.EventArgs e)
         {
             identity.Model = ProductIdentity.MODEL.PROGRESS_MODULE;
             identity.Version = "100";
@@ -177,7 +177,7 @@ namespace PrisaTia
             this.select_ir_5_sp_bn = new System.Windows.Forms.Button();
             this.select_access_maxi_bn = new System.Windows.Forms.Button();
             this.select_access_medi_bn = new System.Windows.Forms.Button();
-            this.select_progress_mobule_bn = new System.Windows.Forms.Button();
+            this.select_progress_module_bn = new System.Windows.Forms.Button();
             this.select_product_gb = new System.Windows.Forms.GroupBox();
             this.select_c10tv_bn = new System.Windows.Forms.Button();
             this.select_product_gb.SuspendLayout();
@@ -294,20 +294,20 @@ namespace PrisaTia
             this.select_access_medi_bn.UseVisualStyleBackColor = true;
             this.select_access_medi_bn.Click += new System.EventHandler(this.select_access_medi_bn_Click);
             // 
-            // select_progress_mobule_bn
+            // select_progress_module_bn
             // 
-            this.select_progress_mobule_bn.Location = new System.Drawing.Point(125, 56);
-            this.select_progress_mobule_bn.Name = "select_progress_mobule_bn";
-            this.select_progress_mobule_bn.Size = new System.Drawing.Size(100, 32);
-            this.select_progress_mobule_bn.TabIndex = 11;
-            this.select_progress_mobule_bn.Text = "Progress Module";
-            this.select_progress_mobule_bn.UseVisualStyleBackColor = true;
-            this.select_progress_mobule_bn.Click += new System.EventHandler(this.select_progress_mobule_bn_Click);
+            this.select_progress_module_bn.Location = new System.Drawing.Point(125, 56);
+            this.select_progress_module_bn.Name = "select_progress_module_bn";
+            this.select_progress_module_bn.Size = new System.Drawing.Size(100, 32);
+            this.select_progress_module_bn.TabIndex = 11;
+            this.select_progress_module_bn.Text = "Progress Module";
+            this.select_progress_module_bn.UseVisualStyleBackColor = true;
+            this.select_progress_module_bn.Click += new System.EventHandler(this.select_progress_module_bn_Click);
             // 
             // select_product_gb
             // 
             this.select_product_gb.Controls.Add(this.select_c10tv_bn);
-            this.select_product_gb.Controls.Add(this.select_progress_mobule_bn);
+            this.select_product_gb.Controls.Add(this.select_progress_module_bn);
             this.select_product_gb.Controls.Add(this.select_access_medi_bn);
             this.select_product_gb.Controls.Add(this.select_access_maxi_bn);
             this.select_product_gb.Controls.Add(this.select_ir_5_sp_bn);

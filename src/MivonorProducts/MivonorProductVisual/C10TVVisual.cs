@@ -210,7 +210,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             pasteToolStripMenuItem.Enabled = ProductClipboard.ContainsMemoryLocation();
         }
 
-        private void key_1_bn_Click(object sender, EventArgs e)
+        private void key1_bn_Click(object sender, EventArgs e)
         {
             product.Key = C10TVProduct.KEY.KEY1;
             showKey();
@@ -488,7 +488,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.key1_bn.Size = new System.Drawing.Size(43, 43);
             this.key1_bn.TabIndex = 0;
             this.key1_bn.UseVisualStyleBackColor = false;
-            this.key1_bn.Click += new System.EventHandler(this.key_1_bn_Click);
+            this.key1_bn.Click += new System.EventHandler(this.key1_bn_Click);
             this.key1_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key1_bn_MouseDown);
             // 
             // key_cms

@@ -199,12 +199,12 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             CreateKeySimulation createKeySimulation1 = new CreateKeySimulation();
             // A null result means no operation was chosen. In that case the current location is
             // kept and nothing is redrawn.
-            ProductMemoryLocation operationPreformed = createKeySimulation1.ShowDialog();
-            if (operationPreformed != null)
+            ProductMemoryLocation operationPerformed = createKeySimulation1.ShowDialog();
+            if (operationPerformed != null)
             {
                 // This replaces the whole location object for the current level and key, not just
                 // its fields.
-                product.CurrentMemoryLocation = operationPreformed;
+                product.CurrentMemoryLocation = operationPerformed;
                 showKey();
             }
         }
@@ -218,7 +218,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             pasteToolStripMenuItem.Enabled = MivonorProducts.MivonorProductClipBoard.ProductClipboard.ContainsMemoryLocation();
         }
 
-        private void key_1_bn_Click(object sender, EventArgs e)
+        private void key1_bn_Click(object sender, EventArgs e)
         {
             product.Key = Control18Product.KEY.KEY1;
             showKey();
@@ -301,7 +301,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             showKey();
         }
 
-        private void keyb_b_Click(object sender, EventArgs e)
+        private void keyb_bn_Click(object sender, EventArgs e)
         {
             product.Key = Control18Product.KEY.KEYB;
             showKey();
@@ -418,7 +418,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             showKey();
         }
 
-        private void keyb_b_MouseDown(object sender, MouseEventArgs e)
+        private void keyb_bn_MouseDown(object sender, MouseEventArgs e)
         {
             product.Key = Control18Product.KEY.KEYB;
             showKey();
@@ -505,10 +505,10 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
         private void renameToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QueryName queryName1 = new QueryName(product.CurrentMemoryLocation.Name);
-            String operationPreformed = queryName1.ShowDialog();
-            if (operationPreformed != null)
+            String operationPerformed = queryName1.ShowDialog();
+            if (operationPerformed != null)
             {
-                product.CurrentMemoryLocation.Name=operationPreformed;
+                product.CurrentMemoryLocation.Name=operationPerformed;
             }
             showKey();
         }
@@ -529,10 +529,10 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
         private void renameToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             QueryName nyttNamn = new QueryName(product.CurrentMemoryLocation.Name);
-            String operationPreformed = nyttNamn.ShowDialog();
-            if (operationPreformed != null)
+            String operationPerformed = nyttNamn.ShowDialog();
+            if (operationPerformed != null)
             {
-                product.CurrentMemoryLocation.Name = operationPreformed;
+                product.CurrentMemoryLocation.Name = operationPerformed;
             }
             showKey();
         }
@@ -686,7 +686,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.key1_bn.Size = new System.Drawing.Size(43, 43);
             this.key1_bn.TabIndex = 0;
             this.key1_bn.UseVisualStyleBackColor = false;
-            this.key1_bn.Click += new System.EventHandler(this.key_1_bn_Click);
+            this.key1_bn.Click += new System.EventHandler(this.key1_bn_Click);
             this.key1_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key1_bn_MouseDown);
             // 
             // key_cms
@@ -949,8 +949,8 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.keyb_bn.Size = new System.Drawing.Size(43, 43);
             this.keyb_bn.TabIndex = 17;
             this.keyb_bn.UseVisualStyleBackColor = false;
-            this.keyb_bn.Click += new System.EventHandler(this.keyb_b_Click);
-            this.keyb_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyb_b_MouseDown);
+            this.keyb_bn.Click += new System.EventHandler(this.keyb_bn_Click);
+            this.keyb_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyb_bn_MouseDown);
             // 
             // keyc_bn
             // 

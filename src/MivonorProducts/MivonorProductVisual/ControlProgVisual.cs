@@ -142,7 +142,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             pasteToolStripMenuItem.Enabled = MivonorProducts.MivonorProductClipBoard.ProductClipboard.ContainsMemoryLocation();
         }
 
-        private void key_1_bn_Click(object sender, EventArgs e)
+        private void key1_bn_Click(object sender, EventArgs e)
         {
             product.Key = ControlProgProduct.KEY.KEY1;
             showKey();
@@ -225,7 +225,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             showKey();
         }
 
-        private void keyb_b_Click(object sender, EventArgs e)
+        private void keyb_bn_Click(object sender, EventArgs e)
         {
             product.Key = ControlProgProduct.KEY.KEYB;
             showKey();
@@ -339,7 +339,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             showKey();
         }
 
-        private void keyb_b_MouseDown(object sender, MouseEventArgs e)
+        private void keyb_bn_MouseDown(object sender, MouseEventArgs e)
         {
             product.Key = ControlProgProduct.KEY.KEYB;
             showKey();

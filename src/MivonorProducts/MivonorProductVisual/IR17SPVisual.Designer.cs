@@ -129,7 +129,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.key1_bn.Size = new System.Drawing.Size(43, 43);
             this.key1_bn.TabIndex = 0;
             this.key1_bn.UseVisualStyleBackColor = false;
-            this.key1_bn.Click += new System.EventHandler(this.key_1_bn_Click);
+            this.key1_bn.Click += new System.EventHandler(this.key1_bn_Click);
             this.key1_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key1_bn_MouseDown);
             // 
             // key_cms
@@ -391,8 +391,8 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.keyb_bn.Size = new System.Drawing.Size(43, 43);
             this.keyb_bn.TabIndex = 17;
             this.keyb_bn.UseVisualStyleBackColor = false;
-            this.keyb_bn.Click += new System.EventHandler(this.keyb_b_Click);
-            this.keyb_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyb_b_MouseDown);
+            this.keyb_bn.Click += new System.EventHandler(this.keyb_bn_Click);
+            this.keyb_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyb_bn_MouseDown);
             // 
             // keyc_bn
             // 

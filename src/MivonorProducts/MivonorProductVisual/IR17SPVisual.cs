@@ -233,7 +233,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
 
       
         #region --=*[ Button Action Methods ]*=--
-        private void key_1_bn_Click(object sender, EventArgs e)
+        private void key1_bn_Click(object sender, EventArgs e)
         {
             // The Click and MouseDown handlers for a key both set the same key and redraw. Running
             // both for one press leaves the same state as running one.
@@ -312,7 +312,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             showKey();
         }
 
-        private void keyb_b_Click(object sender, EventArgs e)
+        private void keyb_bn_Click(object sender, EventArgs e)
         {
             product.Key = IR17SPProduct.KEY.KEYB;
             showKey();
@@ -426,7 +426,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             showKey();
         }
 
-        private void keyb_b_MouseDown(object sender, MouseEventArgs e)
+        private void keyb_bn_MouseDown(object sender, MouseEventArgs e)
         {
             product.Key = IR17SPProduct.KEY.KEYB;
             showKey();
@@ -491,7 +491,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
         }
         #endregion
 
-        #region --=*[ Menu Stip Methods ]*=--
+        #region --=*[ Menu Strip Methods ]*=--
         private void openBackupFileToolStripMenuItem_Click(object sender, EventArgs e)
         {         
             OpenBackupFileVisual();

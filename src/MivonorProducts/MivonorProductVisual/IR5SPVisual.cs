@@ -171,7 +171,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             pasteToolStripMenuItem.Enabled = ProductClipboard.ContainsMemoryLocation();
         }
 
-        private void key_1_bn_Click(object sender, System.EventArgs e)
+        private void key1_bn_Click(object sender, System.EventArgs e)
         {
             product.Key = IR5SPProduct.KEY.KEY1;
             showKey();
@@ -472,7 +472,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.key1_bn.Size = new System.Drawing.Size(77, 86);
             this.key1_bn.TabIndex = 0;
             this.key1_bn.UseVisualStyleBackColor = false;
-            this.key1_bn.Click += new System.EventHandler(this.key_1_bn_Click);
+            this.key1_bn.Click += new System.EventHandler(this.key1_bn_Click);
             this.key1_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key1_bn_MouseDown);
             // 
             // key_cms

@@ -202,7 +202,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             pasteToolStripMenuItem.Enabled = ProductClipboard.ContainsMemoryLocation();
         }
 
-        private void key_1_bn_Click(object sender, EventArgs e)
+        private void key1_bn_Click(object sender, EventArgs e)
         {
             product.Key = IR9SPProduct.KEY.KEY1;
             showKey();
@@ -493,7 +493,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.key1_bn.Size = new Size(43, 43);
             this.key1_bn.TabIndex = 0;
             this.key1_bn.UseVisualStyleBackColor = false;
-            this.key1_bn.Click += new EventHandler(this.key_1_bn_Click);
+            this.key1_bn.Click += new EventHandler(this.key1_bn_Click);
             this.key1_bn.MouseDown += new MouseEventHandler(this.key1_bn_MouseDown);
             //
             // key_cms

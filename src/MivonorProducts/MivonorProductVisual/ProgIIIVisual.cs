@@ -213,7 +213,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             pasteToolStripMenuItem.Enabled = ProductClipboard.ContainsMemoryLocation();
         }
 
-        private void key_1_bn_Click(object sender, EventArgs e)
+        private void key1_bn_Click(object sender, EventArgs e)
         {
             product.Key = ProgIIIProduct.KEY.KEY1;
             showKey();
@@ -297,7 +297,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             showKey();
         }
 
-        private void keyb_b_Click(object sender, EventArgs e)
+        private void keyb_bn_Click(object sender, EventArgs e)
         {
             product.Key = ProgIIIProduct.KEY.KEYB;
             showKey();
@@ -410,7 +410,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             showKey();
         }
 
-        private void keyb_b_MouseDown(object sender, MouseEventArgs e)
+        private void keyb_bn_MouseDown(object sender, MouseEventArgs e)
         {
             product.Key = ProgIIIProduct.KEY.KEYB;
             showKey();
@@ -1041,7 +1041,7 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.key1_bn.Size = new System.Drawing.Size(43, 43);
             this.key1_bn.TabIndex = 0;
             this.key1_bn.UseVisualStyleBackColor = false;
-            this.key1_bn.Click += new System.EventHandler(this.key_1_bn_Click);
+            this.key1_bn.Click += new System.EventHandler(this.key1_bn_Click);
             this.key1_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.key1_bn_MouseDown);
             // 
             // keylevel_bn
@@ -1100,8 +1100,8 @@ namespace PrisaTia.MivonorProducts.MivonorProductVisual
             this.keyb_bn.Size = new System.Drawing.Size(43, 43);
             this.keyb_bn.TabIndex = 17;
             this.keyb_bn.UseVisualStyleBackColor = false;
-            this.keyb_bn.Click += new System.EventHandler(this.keyb_b_Click);
-            this.keyb_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyb_b_MouseDown);
+            this.keyb_bn.Click += new System.EventHandler(this.keyb_bn_Click);
+            this.keyb_bn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.keyb_bn_MouseDown);
             // 
             // keyex_bn
             // 
