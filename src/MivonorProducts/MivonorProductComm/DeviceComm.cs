@@ -455,7 +455,6 @@ namespace PrisaTia.MivonorProducts.MivonorProductComm
                 }
             }
             list.Sort();
-            st = null;
             st = new string[list.Count];
             UInt32 i;
             for (i = 0; i < list.Count; i++)
